@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class MenuTutorial : MonoBehaviour {
+
+	void OnMouseDown()
+	{
+		  // The scene name must match a scene in the build settings.
+		  Application.LoadLevel("Tutorial");
+	}
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class TutorialMessageClick : MonoBehaviour {
+	void OnMouseDown()
+	{
+		// Each click advances the tutorial to its next message.
+		TutorialMessages.MessageForPlayer++;
+	}
+}
