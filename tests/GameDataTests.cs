@@ -1,4 +1,5 @@
-using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using UnityEngine;
 using Xunit;
@@ -6,14 +7,15 @@ using Xunit;
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 public class GameDataTests {
+	/// <summary>The scripts' static state as the game starts.</summary>
+	static Dictionary<FieldInfo, object> atLaunch = typeof(GameData).Assembly.GetTypes()
+		.SelectMany(type => type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+		.ToDictionary(field => field, field => field.GetValue(null));
+
 	/// <summary>Starts as a new run of the game: the scripts' static state as at launch, time 0, no scene.</summary>
 	public static void NewRun () {
-		foreach (Type type in typeof(GameData).Assembly.GetTypes()) {
-			foreach (FieldInfo field in type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
-				field.SetValue(null, field.FieldType.IsValueType ? Activator.CreateInstance(field.FieldType) : null);
-			if (type.TypeInitializer != null)
-				type.TypeInitializer.Invoke(null, null);
-		}
+		foreach (KeyValuePair<FieldInfo, object> field in atLaunch)
+			field.Key.SetValue(null, field.Value);
 		Time.time = 0;
 		Engine.objects.Clear();
 	}
