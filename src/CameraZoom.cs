@@ -18,8 +18,6 @@ public class CameraZoom : MonoBehaviour {
 			{
 				// Field of view is kept within min and max after every scroll step.
 				GetComponent<Camera>().fieldOfView = Mathf.Clamp(GetComponent<Camera>().fieldOfView+scale * zoomSpeed, min, max);
-				GetComponent<Camera>().fieldOfView +=scale*zoomSpeed;
-				GetComponent<Camera>().fieldOfView = Mathf.Clamp(GetComponent<Camera>().fieldOfView, min,max);
 			}
 	}
 }

@@ -16,6 +16,7 @@ public class SolarStormEvent : MonoBehaviour {
 			light.intensity = light.intensity + 0.01f;
 			//watching how long they're on
 			ActiveSolarStorm ++;
+			Active();
 		}
 		
 		if(GameData.SolarStorm == 2)

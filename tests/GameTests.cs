@@ -105,6 +105,20 @@ public class GameTests {
 	}
 
 	[Fact]
+	public void SolarStormEndsAfterSevenHundredFrames () {
+		Begin("Space1");
+		Game.Run("click SolarStormButton");
+		Game.Run("frames 698");
+		Assert.Equal(1, GameData.SolarStorm);
+		Assert.True(Get<ParticleSystem>("SolarStorm").enableEmission);
+		Game.Run("frames 1");
+		Assert.Equal(2, GameData.SolarStorm);
+		Game.Run("frames 10");
+		Assert.InRange(Get<Light>("SolarStorm").intensity, 4.6f, 4.8f);
+		Assert.False(Get<ParticleSystem>("SolarStorm").enableEmission);
+	}
+
+	[Fact]
 	public void OrganicExplosionGivesPlantsOnTheSecondClick () {
 		Begin("Space1");
 		Game.Run("click OrganicExplosionButton");
@@ -134,6 +148,15 @@ public class GameTests {
 		Assert.Equal("Moon0", Get<Renderer>("Moon").material.mainTexture.name);
 		Game.Run("frames 55");
 		Assert.InRange(Game.Find("Moon").transform.eulerAngles.y, 29.9f, 30.1f);
+	}
+
+	[Fact]
+	public void ScrollZoomsOneStepWithinBounds () {
+		Begin("Space1");
+		Game.Run("scroll 0.1");
+		Assert.Equal(62, Get<Camera>("Main Camera").fieldOfView, 3);
+		Game.Run("scroll 5");
+		Assert.Equal(100, Get<Camera>("Main Camera").fieldOfView);
 	}
 
 	[Fact]
