@@ -96,22 +96,22 @@ public static class Game {
 	static string Show (GameObject o) {
 		List<string> seen = new List<string>();
 		foreach (Component c in o.GetComponents<Component>()) {
-			if (c is SpriteRenderer)
-				seen.Add("alpha " + ((SpriteRenderer)c).color.a.ToString("0.00"));
-			else if (c is Renderer)
-				seen.Add((((Renderer)c).enabled ? "shown" : "hidden") + (((Renderer)c).material.mainTexture == null ? "" : " texture " + ((Renderer)c).material.mainTexture.name));
-			else if (c is Light)
-				seen.Add("light " + ((Light)c).intensity.ToString("0.00"));
-			else if (c is ParticleSystem)
-				seen.Add("emission " + (((ParticleSystem)c).enableEmission ? "on" : "off"));
-			else if (c is TextMesh)
-				seen.Add("text \"" + ((TextMesh)c).text + "\"");
-			else if (c is GUIText)
-				seen.Add("text \"" + ((GUIText)c).text + "\" " + (((GUIText)c).enabled ? "shown" : "hidden"));
-			else if (c is Camera)
-				seen.Add("field of view " + ((Camera)c).fieldOfView);
-			else if (c is Rigidbody)
-				seen.Add("velocity " + ((Rigidbody)c).velocity + " gravity " + (((Rigidbody)c).useGravity ? "on" : "off"));
+			if (c is SpriteRenderer sprite)
+				seen.Add("alpha " + sprite.color.a.ToString("0.00"));
+			else if (c is Renderer renderer)
+				seen.Add((renderer.enabled ? "shown" : "hidden") + (renderer.material.mainTexture == null ? "" : " texture " + renderer.material.mainTexture.name));
+			else if (c is Light light)
+				seen.Add("light " + light.intensity.ToString("0.00"));
+			else if (c is ParticleSystem particles)
+				seen.Add("emission " + (particles.enableEmission ? "on" : "off"));
+			else if (c is TextMesh mesh)
+				seen.Add("text \"" + mesh.text + "\"");
+			else if (c is GUIText guiText)
+				seen.Add("text \"" + guiText.text + "\" " + (guiText.enabled ? "shown" : "hidden"));
+			else if (c is Camera camera)
+				seen.Add("field of view " + camera.fieldOfView);
+			else if (c is Rigidbody body)
+				seen.Add("velocity " + body.velocity + " gravity " + (body.useGravity ? "on" : "off"));
 		}
 		seen.Add("rotation " + o.transform.eulerAngles + " position " + o.transform.position);
 		return o.name + ": " + string.Join(", ", seen) + "\n";

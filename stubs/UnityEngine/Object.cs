@@ -162,6 +162,7 @@ namespace UnityEngine {
 				if (script.enabled)
 					Call(script, "Update");
 			}
+			routines.RemoveAll(r => !objects.Contains(r.owner.gameObject));
 			foreach (Routine routine in routines.ToArray()) {
 				if (routine.wake <= Time.time) {
 					routines.Remove(routine);
@@ -175,7 +176,6 @@ namespace UnityEngine {
 			}
 			objects.RemoveAll(destroyed.Contains);
 			destroyed.Clear();
-			routines.RemoveAll(r => !objects.Contains(r.owner.gameObject));
 			Input.keyDown = KeyCode.None;
 			Input.scrollWheel = 0;
 			Time.time += Time.deltaTime;
