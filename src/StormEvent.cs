@@ -33,6 +33,12 @@ public class StormEvent : MonoBehaviour {
 				 rend.enabled = true;
 			}
 		}
+		else
+		{
+			// Switched off by its button or ended: the next storm counts from zero.
+			ActiveStorm = 0;
+			rend.enabled = false;
+		}
 		
 		
 	}

@@ -98,8 +98,11 @@ public class GameTests {
 		Assert.Equal(102, GameData.Moisture);
 		Assert.False(Get<ParticleSystem>("StormRain").enableEmission);
 		Assert.True(Get<ParticleSystem>("Lightning").enableEmission);
+		Assert.False(Get<Renderer>("StormCloud").enabled);
 		Game.Run("click StormButton");
 		Game.Run("frames 299");
+		Assert.Equal(1, GameData.Storm);
+		Game.Run("frames 1");
 		Assert.Equal(2, GameData.Storm);
 		Assert.False(Get<Renderer>("StormCloud").enabled);
 	}
