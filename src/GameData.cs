@@ -40,12 +40,9 @@ public class GameData : MonoBehaviour {
 		Debug.Log(Moisture);
 		Debug.Log(Animal);
 	}
-	int MultiTwo(int thingy)
+	int MultiTwo(int value)
 	{
-		int result = 0;
-		result = thingy*2;
-		
-		return result;
+		return value*2;
 	}
 	// Update is called once per frame
 	void Update () {
