@@ -64,7 +64,7 @@ public class Messages2 : MonoBehaviour {
 		{
 			StartCoroutine(ShowMessage("- The moonbase is at full capacity -", 2));	
 		}
-		// Sun is only ever 1 or 2 in the shown code, so this branch never matches there.
+		// Sun is only ever set to 1 or 2, so this branch never matches.
 		if(GameData.Sun == 5)
 		{
 			StartCoroutine(ShowMessage("- A little sunshine to warm things up -", 2));	

@@ -71,7 +71,7 @@ public class MessagesToGod : MonoBehaviour {
 		}
 		
 		
-		// Sun is only ever 1 or 2 in the shown code, so this branch never matches there.
+		// Sun is only ever set to 1 or 2, so this branch never matches.
 		if(GameData.Sun == 5)
 		{
 			GetComponent<TextMesh>().text = "- A little sunshine to warm things up -";

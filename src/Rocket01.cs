@@ -4,7 +4,7 @@ public class Rocket01 : MonoBehaviour {
 	
 	void Update () 
 	{
-		// Rotates every frame while the flag is set; nothing shown here clears it.
+		// Rotates every frame while the flag is set; nothing clears it.
 		if(GameData.Rocket01 == 1) 
 		{
 			transform.Rotate(-50*Time.deltaTime,0,0);
